@@ -34,10 +34,10 @@ public class SnakeMovement : MonoBehaviour
         // Shows the count of eaten food, starting at 1 after the first bite.
         txt.text = string.Format($"{i}");
 
-        Vector3 tailPrefab = tale[tale.Count - 1].transform.position;
+        Vector3 position = tale[tale.Count - 1].transform.position;
         // The new piece spawns one unit behind the last piece along world z, not along its
         // heading.
-        tailPrefab.z -= 1;
-        tale.Add(Instantiate(TailPrefab, tailPrefab, Quaternion.identity));
+        position.z -= 1;
+        tale.Add(Instantiate(TailPrefab, position, Quaternion.identity));
     }
 }
