@@ -32,7 +32,7 @@ public class SnakeMovement : MonoBehaviour
     public void AddElement(){
         i++;
         // Shows the count of eaten food, starting at 1 after the first bite.
-        txt.text = string.Format($"{i}");
+        txt.text = $"{i}";
 
         Vector3 position = tale[tale.Count - 1].transform.position;
         // The new piece spawns one unit behind the last piece along world z, not along its
