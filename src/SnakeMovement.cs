@@ -9,7 +9,7 @@ public class SnakeMovement : MonoBehaviour
 
     public List<GameObject> tale = new();
     public GameObject TailPrefab;
-    int i = 0;
+    int score = 0;
     [SerializeField] private Text txt;
 
     void Start(){
@@ -30,9 +30,9 @@ public class SnakeMovement : MonoBehaviour
     }
 
     public void AddElement(){
-        i++;
+        score++;
         // Shows the count of eaten food, starting at 1 after the first bite.
-        txt.text = $"{i}";
+        txt.text = $"{score}";
 
         Vector3 position = tale[tale.Count - 1].transform.position;
         // The new piece spawns one unit behind the last piece along world z, not along its
